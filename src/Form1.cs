@@ -1150,6 +1150,7 @@ namespace zip_test
             this.status_update.Name = "status_update";
             this.status_update.Size = new System.Drawing.Size(250, 17);
             this.status_update.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.status_update.Click += new System.EventHandler(this.status_update_Click);
             // 
             // toolStrip_phalter
             // 
@@ -1673,7 +1674,7 @@ namespace zip_test
 
                   System.Drawing.Imaging.EncoderParameter myEncoderParameter = new System.Drawing.Imaging.EncoderParameter(myEncoder, Convert.ToInt64(compression));
                   myEncoderParameters.Param[0] = myEncoderParameter;
-                  b.Save(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\" + listView1.SelectedItems[0].SubItems[7].Text + ".jpg", myImageCodecInfo, myEncoderParameters);
+                  using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\" + listView1.SelectedItems[0].SubItems[7].Text + ".jpg", FileMode.Create)) b.Save(fs, myImageCodecInfo, myEncoderParameters);
 
                   pictureBox2.Image = b;
               }
@@ -2025,18 +2026,18 @@ namespace zip_test
                           System.Net.WebClient Client = new System.Net.WebClient();
                           if (sel_user == "belmevio")
                           {
-                              if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\img\"))
+                              if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\"))
                               {
-                                  Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\img\");
+                                  Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\");
                               }
                               Client.DownloadFile("http://homepage.example/user1/TV-Serien/Img/" + listView1.SelectedItems[0].SubItems[7].Text + ".cry", AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\img.cry");
                               DecryptFile(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\img.cry", AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\" + listView1.SelectedItems[0].SubItems[7].Text + ".jpg");
                           }
                           else
                           {
-                              if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\img\"))
+                              if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\"))
                               {
-                                  Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\img\");
+                                  Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\");
                               }
                               Client.DownloadFile("http://homepage.example/user2/TV-Serien/Img/" + listView1.SelectedItems[0].SubItems[7].Text + ".cry", AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\img.cry");
                               DecryptFile(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\img.cry", AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\" + listView1.SelectedItems[0].SubItems[7].Text + ".jpg");
@@ -2397,9 +2398,9 @@ namespace zip_test
 
         private void beschreibungToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (current[current.IndexOf(listView1.SelectedItems[0].SubItems[11].Text) + 3].ToString().Length > 2)
+            if (current[current.IndexOf(listView1.SelectedItems[0].SubItems[7].Text) - 1].ToString().Length > 2)
             {
-                MessageBox.Show(current[current.IndexOf(listView1.SelectedItems[0].SubItems[11].Text)+3].ToString());
+                MessageBox.Show(current[current.IndexOf(listView1.SelectedItems[0].SubItems[7].Text) - 1].ToString());
             }
             else
             {
@@ -3480,6 +3481,7 @@ namespace zip_test
                 }
             
             }
+            textReader.Close();
         }
 
         public void list_as_txt()
@@ -3591,6 +3593,7 @@ namespace zip_test
                         users[u, 2] = reader.Value;
                         reader.MoveToAttribute("default");
                         users[u, 3] = reader.Value;
+                        if (users[u, 3] == "Ja") def_user = users[u, 0];
                         reader.MoveToAttribute("ftp");
                         users[u, 4] = reader.Value;
                         reader.MoveToAttribute("login");
