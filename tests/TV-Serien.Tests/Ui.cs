@@ -24,6 +24,7 @@ namespace zip_test.Tests
             // The runner's domain names the test folder without the trailing separator that the program's paths expect.
             AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
             setup.ApplicationBase = Dir + "/";
+            Application.ThreadException += (s, e) => Error = e.Exception;
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
         }
 
@@ -88,11 +89,16 @@ namespace zip_test.Tests
                 new[] { "Dr. House", "", "1-8", "http://house.example/", "Nein", "Ja", "", "id-house" } };
         }
 
+        // An exception in an event handler, which the program would show; a test fails on it.
+        public static Exception Error;
+
         public static Form1 Start()
         {
+            Error = null;
             Form1 f = new Form1(new string[0]);
             f.Show();
             Pump(200);
+            if (Error != null) throw Error;
             return f;
         }
 
@@ -101,6 +107,7 @@ namespace zip_test.Tests
         {
             if (!f.IsDisposed) f.Close();
             Pump(100);
+            if (Field<ArgContainer>(f, "ac") != null) System.Runtime.Remoting.RemotingServices.Disconnect(Field<ArgContainer>(f, "ac"));
             foreach (IChannel c in ChannelServices.RegisteredChannels)
             {
                 ChannelServices.UnregisterChannel(c);
@@ -120,7 +127,11 @@ namespace zip_test.Tests
 
         public static object Call(object o, string method, params object[] args)
         {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
+            foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if (m.Name == method && m.GetParameters().Length == args.Length) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(method);
         }
 
         public static void Click(object o, string button)
