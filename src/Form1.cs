@@ -462,7 +462,6 @@ namespace zip_test
                     {
                         MessageBox.Show("Fehler bei starten des Updates!");
                     }
-                    Application.Exit();
                 }
 		    }
         
