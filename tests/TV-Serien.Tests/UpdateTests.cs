@@ -23,7 +23,6 @@ namespace zip_test.Tests
             return seen;
         }
 
-
         [Fact]
         public void StatusLinkOpensTheUpdateWhichDownloadsTheSetup()
         {
