@@ -310,7 +310,11 @@ namespace zip_test
                     f2.ShowDialog();
                 }
 
-                user_changed();
+                if (combo_user.Items.Count > 0)
+                {
+                    if (combo_user.SelectedIndex < 0) combo_user.SelectedIndex = 0;
+                    user_changed();
+                }
                 
                 index = listView1.Items.Count;
                 first_run = false;

@@ -32,17 +32,16 @@ namespace zip_test {
                 listBox_profile.Items.Add(Form1.users[i, 0]);
             }
             
-            // This raises SelectedIndexChanged, which fills the fields from the first profile. If
-            // the list is empty, setting index 0 throws.
-            listBox_profile.SelectedIndex = 0;
+            // This raises SelectedIndexChanged, which fills the fields from the first profile. An
+            // empty list gets no selection.
+            if (listBox_profile.Items.Count > 0) listBox_profile.SelectedIndex = 0;
         }
         
       
 // ######################### CLOSE  PROFILE #########################
         void Form12_profile_FormClosing(object sender, FormClosingEventArgs e) {
             
-            // Rows marked "%%%%" have been deleted and are skipped. Exactly one remaining row must
-            // carry "Ja", otherwise closing is cancelled.
+            // Exactly one row must carry "Ja", otherwise closing is cancelled.
             if (Form1.num_users >= 1) {
                 int num = 0;
                     for (int i = 0; i <= Form1.num_users; i++) {
@@ -123,25 +122,37 @@ namespace zip_test {
             ftp1.Text  = "";
             login.Text = "";
             
-            cb1.Checked = false;
             // index == 1 marks "creating a new profile". The TextChanged handlers enable Add only
-            // while it is set.
+            // while it is set, and cb1_CheckedChanged leaves the rows alone.
             index = 1;
+            cb1.Checked = false;
         }
         
         private void del_Click(object sender, EventArgs e) {
-            if (listBox_profile.SelectedIndex < 0) {
+            int d = listBox_profile.SelectedIndex;
+            if (d < 0) {
                 return;
             }
-            // The row stays in the table, marked with "%%%%", so list positions and row numbers
-            // move apart once an item is removed.
-            Form1.users[listBox_profile.SelectedIndex, 0] = "%%%%";
-            listBox_profile.Items.RemoveAt(listBox_profile.SelectedIndex);
+            // If Form1 shows this profile, it first shows another one (or none, if it is the last).
+            if (Form1.combo_user.SelectedIndex == d) {
+                if (Form1.combo_user.Items.Count > 1) Form1.combo_user.SelectedIndex = (d == 0) ? 1 : 0; else Form1.sel_user = "";
+            }
+            // The later rows move up one, so list positions, combo_user positions and row numbers
+            // stay equal.
+            for (int i = d; i < Form1.num_users; i++) {
+                for (int j = 0; j <= 5; j++) Form1.users[i, j] = Form1.users[i + 1, j];
+            }
+            Form1.num_users = Form1.num_users - 1;
+            Form1.combo_user.Items.RemoveAt(d);
+            // Mono raises SelectedIndexChanged with the removed name when an earlier item goes; Form1
+            // then reads its profile again.
+            if (Form1.combo_user.SelectedIndex >= 0 && Form1.sel_user != Form1.combo_user.Text) Form1.user_changed();
+            listBox_profile.Items.RemoveAt(d);
         }
 
 
         private void cb1_CheckedChanged(object sender, EventArgs e) {
-            if (Form1.num_users >= 1) {
+            if (Form1.num_users >= 1 && index != 1) {
                 if (cb1.Checked) {
                     // This also runs when SelectedIndexChanged or neu_Click set cb1 from code. A
                     // SelectedIndex of -1 would throw here.
@@ -153,8 +164,7 @@ namespace zip_test {
         }
         
         private void add_Click(object sender, EventArgs e) {
-            // The new row is placed at the current item count. After a deletion this is no longer
-            // num_users + 1, so it can overwrite an existing row.
+            // The new row is placed at the current item count, which is num_users + 1.
             int i = listBox_profile.Items.Count;
             
                 name1.ReadOnly = true;
@@ -177,6 +187,7 @@ namespace zip_test {
                     }
                 
             listBox_profile.Items.Add(Form1.users[i,0]);
+            Form1.combo_user.Items.Add(Form1.users[i,0]);
             Form1.num_users = Form1.num_users + 1;
             
             index = 0;
@@ -232,8 +243,7 @@ namespace zip_test {
         int    Index            = listBox_profile.SelectedIndex;
 
         name1.ReadOnly             = true;
-        // The list index is used directly as the row number, which matches only while no earlier
-        // row has been deleted.
+        // The list index is the row number.
         Form1.users[Index, 0]      = name1.Text;
         Form1.users[Index, 1]      = web1.Text;
         Form1.users[Index, 2]      = img1.Text;
@@ -255,8 +265,8 @@ namespace zip_test {
         string baseDir = Thread.GetDomain().BaseDirectory;
         // The old name comes from the list item captured before the overwrite. It is needed to
         // find the profile's existing data folder.
-        string oldDir = baseDir + "Data\\users\\" + Profile_Old_Name + "\\";
-        string newDir = baseDir + "Data\\users\\" + Form1.users[Index, 0] + "\\";
+        string oldDir = baseDir + "Data\\Users\\" + Profile_Old_Name + "\\";
+        string newDir = baseDir + "Data\\Users\\" + Form1.users[Index, 0] + "\\";
 
         // The folder is only moved when the name actually changed. Directory.Move throws if newDir
         // already exists.
@@ -265,10 +275,11 @@ namespace zip_test {
         }
 
         // Update combo box
-        Form1.combo_user.Items.RemoveAt(Index);
-        // combo_user is assumed to use the same positions as the list box.
-        Form1.combo_user.Items.Insert(Index, Form1.users[Index, 0]);
+        // combo_user holds the profiles at the same positions as the list box. Replacing the item
+        // keeps it selected; Form1 then reads the renamed profile from its new folder.
+        Form1.combo_user.Items[Index] = Form1.users[Index, 0];
         Form1.combo_user.SelectedIndex = Index;
+        if (Form1.sel_user != Form1.combo_user.Text) Form1.user_changed();
 
         // Lock fields again
         name1.ReadOnly = true;
