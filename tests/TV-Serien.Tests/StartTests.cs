@@ -159,5 +159,28 @@ namespace zip_test.Tests
             }
             finally { Ui.Close(f); }
         }
+
+        [Fact]
+        public void VisitWebsiteStartsTheSeriesAddress()
+        {
+            // Debian's Mono never reaches xdg-open for a URL, so this address is a program that notes its start.
+            string site = Path.Combine(Path.GetTempPath(), "tvs-site.sh");
+            File.Delete(site + ".log");
+            File.WriteAllText(site, "#!/bin/sh\necho started > " + site + ".log\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + site).WaitForExit();
+            Ui.Reset();
+            string[][] series = Ui.Three();
+            series[0][3] = site;
+            Ui.WriteList("belmevio", series);
+            Form1 f = Ui.Start();
+            try
+            {
+                f.listView1.Items[2].Selected = true;
+                Ui.Click(f, "toolStrip_web");
+                for (int i = 0; i < 30 && !File.Exists(site + ".log"); i++) Ui.Pump(100);
+                Assert.True(File.Exists(site + ".log"));
+            }
+            finally { Ui.Close(f); }
+        }
     }
 }
