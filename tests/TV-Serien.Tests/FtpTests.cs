@@ -13,10 +13,7 @@ namespace zip_test.Tests
         // pyftpdlib on a free loopback port serving a temp folder (user1/secret), and a profile whose FTP root points at it.
         static Process Server(out string root)
         {
-            TcpListener l = new TcpListener(System.Net.IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = Ui.FreePort();
             string dir = Path.Combine(Path.GetTempPath(), "ftp" + port);
             root = Path.Combine(dir, "user1/TV-Serien");
             Directory.CreateDirectory(root);

@@ -28,7 +28,7 @@ namespace zip_test.Tests
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
         }
 
-        static int FreePort()
+        public static int FreePort()
         {
             System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             l.Start();
