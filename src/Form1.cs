@@ -243,8 +243,8 @@ namespace zip_test
                         listView1.Columns.Add(new ColHeader("Serie", 250, HorizontalAlignment.Left, true));
                         listView1.Columns.Add(new ColHeader("Staffeln (dt.)", 80, HorizontalAlignment.Left, true));
                         listView1.Columns.Add(new ColHeader("Staffeln (en.)", 80, HorizontalAlignment.Left, true));
-                        listView1.Columns.Add(new ColHeader("Abgeschlossen", 90, HorizontalAlignment.Left, true));
                         listView1.Columns.Add(new ColHeader("Komplett", 50, HorizontalAlignment.Left, true));
+                        listView1.Columns.Add(new ColHeader("Abgeschlossen", 90, HorizontalAlignment.Left, true));
                         listView1.Columns.Add(new ColHeader("Kommentare", 150, HorizontalAlignment.Left, true));
                     }
                     else
@@ -263,8 +263,8 @@ namespace zip_test
                     listView1.Columns.Add(new ColHeader("Serie", 250, HorizontalAlignment.Left, true));
                     listView1.Columns.Add(new ColHeader("Staffeln (dt.)", 80, HorizontalAlignment.Left, true));
                     listView1.Columns.Add(new ColHeader("Staffeln (en.)", 80, HorizontalAlignment.Left, true));
-                    listView1.Columns.Add(new ColHeader("Abgeschlossen", 90, HorizontalAlignment.Left, true));
                     listView1.Columns.Add(new ColHeader("Komplett", 50, HorizontalAlignment.Left, true));
+                    listView1.Columns.Add(new ColHeader("Abgeschlossen", 90, HorizontalAlignment.Left, true));
                     listView1.Columns.Add(new ColHeader("Kommentare", 150, HorizontalAlignment.Left, true));
                 }
                 
@@ -2119,6 +2119,7 @@ namespace zip_test
 
         private void tb_search_TextChanged(object sender, EventArgs e)
         {
+            index_search = -1;
             searching = true;
             btn_search.Visible = true;
             cb_prexix.Enabled  = false;
@@ -2364,6 +2365,7 @@ namespace zip_test
                     }
 
                     index = current.Count / 8;
+                    stat_count.Text = index.ToString() + " Serien in der Datenbank";
                     int kkk = listView1.TopItem.Index;
                     sort_start();
                     listView1.TopItem = listView1.Items[kkk];
@@ -2568,6 +2570,10 @@ namespace zip_test
         private void add2(int tt)
         {
                String name = current[tt].ToString();
+               if (cb_prexix.Checked && name.Length > 4 && (name.Substring(0, 4).ToLower() == "the " || name.Substring(0, 4).ToLower() == "der " || name.Substring(0, 4).ToLower() == "die " || name.Substring(0, 4).ToLower() == "das "))
+               {
+                   name = name.Substring(4, name.Length - 4);
+               }
                     
                     ListViewItem item = new ListViewItem(
                     new string[]
@@ -2707,7 +2713,7 @@ namespace zip_test
             System.Xml.XmlAttribute nodenr2;
             System.Xml.XmlNode node;
             System.Xml.XmlAttribute att;
-            Boolean loop = true;
+            Boolean loop = current.Count > 0;
             node           = doc.CreateElement("List");
             root.AppendChild(node);
             att            = doc.CreateAttribute("Count");

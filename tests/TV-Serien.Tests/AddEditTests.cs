@@ -33,6 +33,7 @@ namespace zip_test.Tests
                 Ui.Click(f, "btn_add");
                 Assert.False(emptyOk);
                 Assert.StartsWith("1-4|Ja|", Row(f, "Alf"));
+                Assert.Equal(new[] { "Komplett", "Abgeschlossen" }, new[] { f.listView1.Columns[3].Text, f.listView1.Columns[4].Text });
                 Assert.Equal("4 Serien in der Datenbank", f.stat_count.Text);
                 string id = Row(f, "Alf").Split('|')[2];
                 Assert.Contains("Serien_Name=\"Alf\" Episoden_Dt=\"1-4\" Episoden_Eng=\"\" Internet_Adresse=\"\" Komplett=\"Ja\" Abgeschlossen=\"Nein\" Comments=\"Melmac\" ID=\"" + id + "\"", File.ReadAllText(list));

@@ -70,6 +70,16 @@ namespace zip_test.Tests
                 Assert.Equal("2 Serien in der Datenbank", f.stat_count.Text);
                 Assert.DoesNotContain("id-lost", File.ReadAllText(list));
                 Assert.False(File.Exists(cover));
+
+                for (int n = 0; n < 2; n++)   // the last series too
+                {
+                    f.listView1.Items[0].Selected = true;
+                    Ui.OnDialog(box => Answer(box, DialogResult.Yes));
+                    Ui.Click(f, "btn_del");
+                }
+                Ui.Close(f);
+                f = Ui.Start();
+                Assert.Empty(f.listView1.Items);
             }
             finally { Ui.Close(f); }
         }
@@ -103,6 +113,9 @@ namespace zip_test.Tests
                 Assert.Equal(0, f.listView1.SelectedIndices[0]);
                 Ui.Call(f, "f_keydown", f, new KeyEventArgs(Keys.F3));
                 Assert.Equal(1, f.listView1.SelectedIndices[0]);
+                tb.Text = "wire";                                      // a new term starts from the top
+                Ui.Call(f, "f_keydown", f, new KeyEventArgs(Keys.F3));
+                Assert.Equal(Color.White, tb.BackColor);
 
                 Ui.Call(f, "f_keydown", f, new KeyEventArgs(Keys.Escape));
                 Assert.Equal(3, f.listView1.Items.Count);
@@ -139,6 +152,9 @@ namespace zip_test.Tests
             try
             {
                 Ui.Field<CheckBox>(f, "cb_prexix").Checked = true;
+                Assert.Equal(new[] { "Dr. House", "Lost", "Wire" }, f.listView1.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Ui.Field<TextBox>(f, "tb_search").Text = "e";
+                Ui.Call(f, "f_keydown", f, new KeyEventArgs(Keys.Escape));
                 Assert.Equal(new[] { "Dr. House", "Lost", "Wire" }, f.listView1.Items.Cast<ListViewItem>().Select(i => i.Text));
             }
             finally { Ui.Close(f); }
