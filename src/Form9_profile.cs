@@ -42,7 +42,7 @@ namespace zip_test {
         void Form12_profile_FormClosing(object sender, FormClosingEventArgs e) {
             
             // Exactly one row must carry "Ja", otherwise closing is cancelled.
-            if (Form1.num_users >= 1) {
+            if (Form1.num_users >= 0) {
                 int num = 0;
                     for (int i = 0; i <= Form1.num_users; i++) {
                         if (Form1.users[i, 0] != "%%%%") {
@@ -59,8 +59,8 @@ namespace zip_test {
             
             } else {
             
-                // When num_users is below 1, the default check is not made and the user is only
-                // asked to confirm.
+                // With an empty table (num_users is -1) the default check is not made and the user
+                // is only asked to confirm.
                 DialogResult result = MessageBox.Show("Keine Profile vorhanden, trotzen schließen ?", "???", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     
                     if (result == DialogResult.Yes)     { }
@@ -148,14 +148,15 @@ namespace zip_test {
             // then reads its profile again.
             if (Form1.combo_user.SelectedIndex >= 0 && Form1.sel_user != Form1.combo_user.Text) Form1.user_changed();
             listBox_profile.Items.RemoveAt(d);
+            if (listBox_profile.Items.Count > 0) listBox_profile.SelectedIndex = 0;
         }
 
 
         private void cb1_CheckedChanged(object sender, EventArgs e) {
-            if (Form1.num_users >= 1 && index != 1) {
+            if (Form1.num_users >= 0 && index != 1) {
                 if (cb1.Checked) {
-                    // This also runs when SelectedIndexChanged or neu_Click set cb1 from code. A
-                    // SelectedIndex of -1 would throw here.
+                    // This also runs when SelectedIndexChanged or neu_Click set cb1 from code. The
+                    // editor keeps a profile selected while the table holds any.
                     Form1.users[listBox_profile.SelectedIndex, 3] = "Ja";
                 } else {
                     Form1.users[listBox_profile.SelectedIndex, 3] = "Nein";
@@ -191,6 +192,8 @@ namespace zip_test {
             Form1.num_users = Form1.num_users + 1;
             
             index = 0;
+            add.Enabled = false;
+            listBox_profile.SelectedIndex = i;
         }
         
         
@@ -255,6 +258,7 @@ namespace zip_test {
         listBox_profile.Items.RemoveAt(listBox_profile.SelectedIndex);
         // The item is re-inserted at the same position so the list keeps its order.
         listBox_profile.Items.Insert(Index, Form1.users[Index, 0]);
+        listBox_profile.SelectedIndex = Index;
 
         index = 0;
 

@@ -42,25 +42,32 @@ namespace zip_test.Tests
             Ui.WriteList("A", Ui.Three());
             Form1 f = Ui.Start();
             string shown = null;
+            bool added = true;
             try
             {
                 f.combo_user.SelectedIndex = 2;                        // Form1 shows C
                 Editor(f, p =>
                 {
-                    Select(p, 1); Ui.Click(p, "del");                  // A C
+                    Select(p, 1); Ui.Click(p, "del");                  // A C, A selected
                     shown = f.sel_user;
-                    Select(p, 0); Ui.Click(p, "neu");                  // new profile while the default A is selected
+                    Ui.Field<CheckBox>(p, "cb1").Checked = false;      // A Nein
+                    Select(p, 0); Ui.Click(p, "neu");                  // new profile while A is selected
                     Box(p, "name1").Text = "Neu"; Box(p, "web1").Text = "http://d/l.xml"; Box(p, "img1").Text = "http://d/Img/";
                     Ui.Field<CheckBox>(p, "cb1").Checked = true;
                     Ui.Field<CheckBox>(p, "cb1").Checked = false;
-                    Ui.Click(p, "add");                                // A C Neu
-                    Select(p, 1); Ui.Click(p, "del");                  // A Neu, Form1 now shows A
+                    Ui.Click(p, "add");                                // A C Neu, Neu selected
+                    added = Ui.Field<Button>(p, "add").Enabled;
+                    Ui.Field<CheckBox>(p, "cb1").Checked = true;       // Neu Ja
+                    Select(p, 1); Ui.Click(p, "del");                  // A Neu, A selected, Form1 now shows A
+                    Ui.Field<CheckBox>(p, "cb1").Checked = true;       // A Ja
                     Select(p, 0); Ui.Click(p, "edit"); Box(p, "name1").Text = "Z"; Ui.Click(p, "edit_save");
                     shown += " " + f.sel_user + " " + f.listView1.Items.Count;   // Form1 shows the renamed profile's list
+                    Ui.Field<CheckBox>(p, "cb1").Checked = false;      // Z Nein
                     Select(p, 1); Ui.Click(p, "edit"); Box(p, "web1").Text = "http://x/l.xml"; Ui.Click(p, "edit_save");
                 });
                 Assert.Equal("C Z 3", shown);
-                Assert.Equal("Z http://A.example/l.xml Ja;Neu http://x/l.xml Nein;", Saved());
+                Assert.False(added);
+                Assert.Equal("Z http://A.example/l.xml Nein;Neu http://x/l.xml Ja;", Saved());
                 Assert.Equal(new object[] { "Z", "Neu" }, new System.Collections.ArrayList(f.combo_user.Items).ToArray());
                 Assert.True(File.Exists(Path.Combine(Ui.Dir, "Data/Users/Z/TV-Serien.xml")));
                 Assert.False(Directory.Exists(Path.Combine(Ui.Dir, "Data/Users/A")));
@@ -84,6 +91,27 @@ namespace zip_test.Tests
             finally { Ui.Close(f); }
             f = Ui.Start();
             try { Assert.Equal("B", f.combo_user.Text); }
+            finally { Ui.Close(f); }
+        }
+
+        [Fact]
+        public void OneProfileTableKeepsTheDefaultFlag()
+        {
+            Ui.Reset(P("A", "Nein"));
+            Form1 f = Ui.Start();
+            string asked = null;
+            Timer guard = null;
+            try
+            {
+                Editor(f, p =>
+                {
+                    Ui.Field<CheckBox>(p, "cb1").Checked = true;
+                    guard = Ui.OnDialog(m => { asked = Ui.Field<string>(m, "msgbox_text"); StartTests.Answer(m, DialogResult.Yes); });
+                });
+                guard.Dispose();
+                Assert.Null(asked);
+                Assert.Equal("A http://A.example/l.xml Ja;", Saved());
+            }
             finally { Ui.Close(f); }
         }
 

@@ -141,7 +141,7 @@ namespace zip_test.Tests
         }
 
         // Runs act on the next form that opens (a dialog or a message box) while the caller is inside ShowDialog.
-        public static void OnDialog(Action<Form> act)
+        public static Timer OnDialog(Action<Form> act)
         {
             List<Form> known = new List<Form>();
             foreach (Form f in Application.OpenForms) known.Add(f);
@@ -161,6 +161,7 @@ namespace zip_test.Tests
                 }
             };
             t.Start();
+            return t;
         }
 
         public static Process Homepage(string folder)
