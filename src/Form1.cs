@@ -214,6 +214,7 @@ namespace zip_test
                 System.Runtime.Remoting.Channels.BinaryClientFormatterSinkProvider binaryClientProv = new System.Runtime.Remoting.Channels.BinaryClientFormatterSinkProvider();
                 IDictionary dict = new Dictionary<string, string>();
                 dict["portName"] = "TVSERIEN";
+                dict["authorizedGroup"] = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
 
                 ipc = new System.Runtime.Remoting.Channels.Ipc.IpcChannel(dict, binaryClientProv, binaryServerProv);
                 System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(ipc, false);
