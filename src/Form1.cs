@@ -1639,6 +1639,10 @@ namespace zip_test
                   {
                       Application.DoEvents();
                   }
+                  if (nextImage == null)
+                  {
+                      return;
+                  }
 
                   if (pictureBox2.Image != null && pictureBox2.Image != nextImage)
                   {
@@ -1716,12 +1720,19 @@ namespace zip_test
 
         protected void LoadImage()
         {
-            using (FileStream stream = new FileStream(lastFilename, FileMode.Open, FileAccess.Read, FileShare.Delete))
+            try
             {
-              Image img = Image.FromStream(stream);
-              stream.Close();
-              nextImage = img.Clone() as Image;
-              img.Dispose();
+                using (FileStream stream = new FileStream(lastFilename, FileMode.Open, FileAccess.Read, FileShare.Delete))
+                {
+                  Image img = Image.FromStream(stream);
+                  stream.Close();
+                  nextImage = img.Clone() as Image;
+                  img.Dispose();
+                }
+            }
+            catch
+            {
+                nextImage = null;
             }
         }
          

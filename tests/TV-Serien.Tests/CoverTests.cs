@@ -28,11 +28,18 @@ namespace zip_test.Tests
             Ui.WriteList("belmevio", Ui.Three());
             string picture = Path.Combine(Path.GetTempPath(), "tvs-drop.png");
             using (FileStream s = new FileStream(picture, FileMode.Create)) new Bitmap(290, 380).Save(s, ImageFormat.Png);
+            string video = Path.Combine(Path.GetTempPath(), "tvs-drop.mkv");
+            File.WriteAllBytes(video, new byte[] { 0x1A, 0x45, 0xDF, 0xA3, 0x01, 0x00, 0x00, 0x00 });
             Form1 f = Ui.Start();
             try
             {
                 f.listView1.Items[2].Selected = true;
-                DataObject data = new DataObject(DataFormats.FileDrop, new[] { picture });
+                DataObject data = new DataObject(DataFormats.FileDrop, new[] { video });   // accepted, but no picture
+                Ui.Call(f, "OnDragEnter", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None));
+                Ui.Call(f, "OnDragDrop", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.False(File.Exists(Cover("id-wire")));
+
+                data = new DataObject(DataFormats.FileDrop, new[] { picture });
                 Ui.Call(f, "OnDragEnter", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None));
                 Ui.Call(f, "OnDragDrop", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.True(File.Exists(Cover("id-wire")));
