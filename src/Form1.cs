@@ -1901,6 +1901,10 @@ namespace zip_test
         }
         private void do_delete()
         {
+            if (listView1.SelectedItems.Count == 0)
+            {
+                return;
+            }
             DialogResult result = MessageBox.Show('"' + listView1.SelectedItems[0].SubItems[0].Text + '"' + " Wirklich Löschen?", "Löschen?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
             if (result == DialogResult.Yes)
             {
@@ -2241,6 +2245,10 @@ namespace zip_test
 
         private void toolStrip_Edit_Click(object sender, EventArgs e)
         {
+            if (listView1.SelectedIndices.Count == 0)
+            {
+                return;
+            }
             sel_ind            = listView1.SelectedIndices[0];
             Form6_Edit f6      = new Form6_Edit(this);
             f6.ControlBox      = false;
@@ -2415,6 +2423,10 @@ namespace zip_test
 
         private void beschreibungToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (listView1.SelectedItems.Count == 0)
+            {
+                return;
+            }
             if (current[current.IndexOf(listView1.SelectedItems[0].SubItems[7].Text) - 1].ToString().Length > 2)
             {
                 MessageBox.Show(current[current.IndexOf(listView1.SelectedItems[0].SubItems[7].Text) - 1].ToString());

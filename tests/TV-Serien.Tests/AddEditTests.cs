@@ -74,6 +74,8 @@ namespace zip_test.Tests
                 Assert.Equal("The Wire", shown);
                 Assert.Equal("1-6|Ja|id-wire", Row(f, "Wire"));
                 Assert.Contains("Serien_Name=\"The Wire\" Episoden_Dt=\"1-6\" Episoden_Eng=\"1-5\"", File.ReadAllText(list));
+                f.listView1.SelectedIndices.Clear();
+                Ui.Click(f, "toolStrip_Edit");                         // the context menu over no series opens nothing
             }
             finally { Ui.Close(f); }
         }
@@ -91,6 +93,8 @@ namespace zip_test.Tests
                 Ui.OnDialog(d => { text = Ui.Field<string>(d, "msgbox_text"); d.Close(); });
                 Ui.Click(f, "beschreibungToolStripMenuItem");
                 Assert.Equal("Baltimore", text);
+                f.listView1.SelectedIndices.Clear();
+                Ui.Click(f, "beschreibungToolStripMenuItem");          // the context menu over no series shows nothing
             }
             finally { Ui.Close(f); }
         }

@@ -70,6 +70,9 @@ namespace zip_test.Tests
                 Assert.Equal("2 Serien in der Datenbank", f.stat_count.Text);
                 Assert.DoesNotContain("id-lost", File.ReadAllText(list));
                 Assert.False(File.Exists(cover));
+                f.listView1.SelectedIndices.Clear();
+                Ui.Click(f, "btn_del");                                // nothing selected: nothing asked or deleted
+                Assert.Equal(2, f.listView1.Items.Count);
 
                 for (int n = 0; n < 2; n++)   // the last series too
                 {
