@@ -68,6 +68,8 @@ namespace zip_test {
                     
             }
             
+            // The profiles are written out only when the close goes ahead.
+            if (!e.Cancel) Form1.XML_write_profile();
         }
   
 
@@ -100,9 +102,6 @@ namespace zip_test {
 // ######################### CLOSE  PROFILE #########################
 
         private void close_Click(object sender, EventArgs e) {
-            // The profiles are written out before Close runs. The FormClosing check can still
-            // cancel the close after that write.
-            Form1.XML_write_profile();
             this.Close();
         }
 
