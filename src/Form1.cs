@@ -423,17 +423,20 @@ namespace zip_test
                 }
                 reader.Close();
                 String test = System.Convert.ToString(vers_net);
-                if(vers_net > vers_prog)
+                this.Invoke((MethodInvoker)delegate
                 {
-                    up_found = true;
-                    status_update.IsLink = true;
-                    status_update.Text = "Update gefunden: v." + test.Substring(0, 1) + "." + test.Substring(1, 1) + "." + test.Substring(2, 1);
-                }
-                else
-                {
-                    status_update.IsLink = false;
-                    status_update.Text = "";
-                }
+                    if(vers_net > vers_prog)
+                    {
+                        up_found = true;
+                        status_update.IsLink = true;
+                        status_update.Text = "Update gefunden: v." + test.Substring(0, 1) + "." + test.Substring(1, 1) + "." + test.Substring(2, 1);
+                    }
+                    else
+                    {
+                        status_update.IsLink = false;
+                        status_update.Text = "";
+                    }
+                });
 
             }
             catch
