@@ -654,7 +654,7 @@ namespace zip_test
                         {
                             listView1.Items[i].BackColor = clr;
                         }
-                        if (last_new.Count <= 20)
+                        if (last_new.Count < num_lastnew)
                         {
                             last_new.Add(current[i * 8 + 7]);
                         }
