@@ -1647,7 +1647,7 @@ namespace zip_test
                       return;
                   }
 
-                  if (pictureBox2.Image != null && pictureBox2.Image != nextImage)
+                  if (pictureBox2.Image != null && pictureBox2.Image != nextImage && pictureBox2.Image != pictureBox2.InitialImage)
                   {
                       pictureBox2.Image.Dispose();
                   }
@@ -1691,6 +1691,7 @@ namespace zip_test
               }
               catch
               {
+                  pictureBox2.Image = pictureBox2.InitialImage;
               }
             }
         }
@@ -2013,6 +2014,7 @@ namespace zip_test
                     {
                         Image img = Image.FromStream(stream);
                         stream.Close();
+                        if (pictureBox2.Image != null && pictureBox2.Image != pictureBox2.InitialImage) pictureBox2.Image.Dispose();
                         pictureBox2.Image = img.Clone() as Image;
                         img.Dispose();
                     }
