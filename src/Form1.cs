@@ -2713,6 +2713,7 @@ namespace zip_test
             catch
             {
                 fsIn.Dispose();
+                File.Delete(outputFile);
                 cs.Dispose();
                 fsCrypt.Dispose();
                 fsIn.Close();
