@@ -271,10 +271,10 @@ namespace zip_test {
         string oldDir = baseDir + "Data\\Users\\" + Profile_Old_Name + "\\";
         string newDir = baseDir + "Data\\Users\\" + Form1.users[Index, 0] + "\\";
 
-        // The folder is only moved when the name actually changed. Directory.Move throws if newDir
-        // already exists.
+        // The folder is only moved when the name actually changed. If newDir already exists or the
+        // name is no valid folder name, the move fails and the user is told so.
         if (Directory.Exists(oldDir) && Profile_Old_Name != Form1.users[Index, 0]) {
-            Directory.Move(oldDir, newDir);
+            try { Directory.Move(oldDir, newDir); } catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         // Update combo box
