@@ -93,7 +93,7 @@ namespace zip_test
         public int sel_ind;
         public int up_count = 0;
         public int vers_prog;
-        public int test;
+        public int sort_col;
         public int vers_net;
         public int sel = 0;
         public int sel_rate = 0;
@@ -232,8 +232,8 @@ namespace zip_test
                 stat_count.Text   = "";
 
                 vers_prog = 307;
-                String test = System.Convert.ToString(vers_prog);
-                stat_vers.Text    = "Version: " + test.Substring(0, 1) + "." + test.Substring(1, 1) + "." + test.Substring(2, 1);
+                String vers = System.Convert.ToString(vers_prog);
+                stat_vers.Text    = "Version: " + vers.Substring(0, 1) + "." + vers.Substring(1, 1) + "." + vers.Substring(2, 1);
                 
             
                 try
@@ -422,14 +422,14 @@ namespace zip_test
                     t++;
                 }
                 reader.Close();
-                String test = System.Convert.ToString(vers_net);
+                String vers = System.Convert.ToString(vers_net);
                 this.Invoke((MethodInvoker)delegate
                 {
                     if(vers_net > vers_prog)
                     {
                         up_found = true;
                         status_update.IsLink = true;
-                        status_update.Text = "Update gefunden: v." + test.Substring(0, 1) + "." + test.Substring(1, 1) + "." + test.Substring(2, 1);
+                        status_update.Text = "Update gefunden: v." + vers.Substring(0, 1) + "." + vers.Substring(1, 1) + "." + vers.Substring(2, 1);
                     }
                     else
                     {
@@ -533,7 +533,7 @@ namespace zip_test
         {
             ColHeader header = (ColHeader)listView1.Columns[e.Column];
 
-            if (test == e.Column)
+            if (sort_col == e.Column)
             {
                 header.ascending = !header.ascending;
             }
@@ -589,7 +589,7 @@ namespace zip_test
 
             listView1.EndUpdate();
 
-                test = e.Column;
+                sort_col = e.Column;
             }
 
             #endregion

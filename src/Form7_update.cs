@@ -22,8 +22,8 @@ namespace zip_test {
 // ######################### LOAD  UPDATE #########################
         private void Form7_update_Load(object sender, EventArgs e) {
             // Written as the status link writes it: 308 becomes v.3.0.8.
-            string test = Convert.ToString(Form1.vers_net);
-            label_vers.Text = "v." + test.Substring(0, 1) + "." + test.Substring(1, 1) + "." + test.Substring(2, 1);
+            string vers = Convert.ToString(Form1.vers_net);
+            label_vers.Text = "v." + vers.Substring(0, 1) + "." + vers.Substring(1, 1) + "." + vers.Substring(2, 1);
         }
         
         
