@@ -400,21 +400,12 @@ namespace zip_test
                 int t = 1;
                 while (reader.Read())
                 {
-                    System.Xml.XmlNodeType nType = reader.NodeType;
-                    if (nType == System.Xml.XmlNodeType.Text)
-                    {
-                        String asa = reader.Value;
-                    }
                     if (t == 3)
                     {
                         t = 0;
                         if (count == 0) 
                         { 
                             vers_net = Convert.ToInt32(reader.Value); 
-                        }
-                        if (count == 1) 
-                        {
-                            String asas = reader.Value; 
                         }
                         count++;
                     }
