@@ -2011,7 +2011,7 @@ namespace zip_test
                     }
                     finally
                     {
-                        if (stream != null) ((IDisposable)stream).Dispose();
+                        if (stream != null) stream.Dispose();
                     }
                 }
                 else if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\" + Purge(listView1.SelectedItems[0].SubItems[0].Text) + ".jpg"))
@@ -2028,7 +2028,7 @@ namespace zip_test
                     }
                     finally
                     {
-                        if (stream != null) ((IDisposable)stream).Dispose();
+                        if (stream != null) stream.Dispose();
                     }
 
                 }
@@ -2069,7 +2069,7 @@ namespace zip_test
                               }
                               finally
                               {
-                                  if (stream != null) ((IDisposable)stream).Dispose();
+                                  if (stream != null) stream.Dispose();
                               }
 
                               if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\img.cry"))
@@ -2307,7 +2307,7 @@ namespace zip_test
 		{
             FolderBrowserDialog fd = new FolderBrowserDialog();
             fd.Description = "Select Base-Dir";
-            fd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString();
+            fd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             DialogResult result = fd.ShowDialog(this);
             if (result == DialogResult.OK)
             {
@@ -2442,10 +2442,10 @@ namespace zip_test
 
              for (int i = 0; i < FilePath.Length; i++)
              {
-                 if(FilePath[i].ToString().ToLower().Substring(FilePath[i].ToString().Length - 4, 4) == ".jpg")
+                 if(FilePath[i].ToLower().Substring(FilePath[i].Length - 4, 4) == ".jpg")
                  {
                  fil = new System.IO.FileInfo(FilePath[i]);
-                 FileArray_hdd.Add(System.IO.Path.GetFileName(FilePath[i]).ToString());
+                 FileArray_hdd.Add(System.IO.Path.GetFileName(FilePath[i]));
                  FileArray_hdd.Add(fil.Length.ToString());
                  }
              } 
@@ -2999,7 +2999,7 @@ namespace zip_test
             node = doc.CreateElement("LastNew");
             root.AppendChild(node);
             att = doc.CreateAttribute("Count");
-            att.InnerText = Convert.ToString(last_new.Count.ToString());
+            att.InnerText = last_new.Count.ToString();
             node.Attributes.Append(att);
 
             if (last_new.Count >= 1)
@@ -3040,7 +3040,7 @@ namespace zip_test
                 node.AppendChild(nodenr);
 
                 att           = doc.CreateAttribute("Title");
-                att.InnerText = listView1.Columns[o - 1].Text.ToString();
+                att.InnerText = listView1.Columns[o - 1].Text;
                 nodenr.Attributes.Append(att);
 
                 att           = doc.CreateAttribute("Width");
@@ -3057,31 +3057,31 @@ namespace zip_test
             nodenr            = doc.CreateElement("Search");
             node.AppendChild(nodenr);
             att               = doc.CreateAttribute("Host");
-            att.InnerText     = search_host.ToString();
+            att.InnerText     = search_host;
             nodenr.Attributes.Append(att);
 
             nodenr            = doc.CreateElement("Search");
             node.AppendChild(nodenr);
             att               = doc.CreateAttribute("Parameters_Google");
-            att.InnerText     = _search[0].ToString();
+            att.InnerText     = _search[0];
             nodenr.Attributes.Append(att);
 
             nodenr            = doc.CreateElement("Search");
             node.AppendChild(nodenr);
             att               = doc.CreateAttribute("Parameters_IMDB_EN");
-            att.InnerText     = _search[1].ToString();
+            att.InnerText     = _search[1];
             nodenr.Attributes.Append(att);
 
             nodenr            = doc.CreateElement("Search");
             node.AppendChild(nodenr);
             att               = doc.CreateAttribute("Parameters_IMDB_DE");
-            att.InnerText     = _search[2].ToString();
+            att.InnerText     = _search[2];
             nodenr.Attributes.Append(att);
 
             nodenr            = doc.CreateElement("Search");
             node.AppendChild(nodenr);
             att               = doc.CreateAttribute("Parameters_Images");
-            att.InnerText     = search_img_pat.ToString();
+            att.InnerText     = search_img_pat;
             nodenr.Attributes.Append(att);
 
             node             = doc.CreateElement("Sonst");
@@ -3090,7 +3090,7 @@ namespace zip_test
             nodenr           = doc.CreateElement("Sonst");
             node.AppendChild(nodenr);
             att              = doc.CreateAttribute("Default_User");
-            att.InnerText    = def_user.ToString();
+            att.InnerText    = def_user;
             nodenr.Attributes.Append(att);
 
             nodenr           = doc.CreateElement("Sonst");
@@ -3242,7 +3242,6 @@ namespace zip_test
                 String xy_val = "";
                 Name = textReader.Name;
                 System.Xml.XmlNodeType nType = textReader.NodeType;
-                Name = textReader.Name;
 
                 switch (nType)
                 {
@@ -3314,7 +3313,7 @@ namespace zip_test
                                     if (save_pos)
                                     {
                                     listView1.Columns.Add(new ColHeader(colum_names[0], Convert.ToInt32(colum_names[1]), HorizontalAlignment.Left, true));
-                                    disp_index[o]     = Convert.ToInt32(Convert.ToInt32(colum_names[2]));
+                                    disp_index[o]     = Convert.ToInt32(colum_names[2]);
                                     }
                                     o++;
                                 }
@@ -3672,7 +3671,6 @@ namespace zip_test
 
                 jj++;
             }
-            jj = 1;
             doc.Save(AppDomain.CurrentDomain.BaseDirectory + @"Data\users\Profile.xml");
         }
 
