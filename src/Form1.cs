@@ -86,7 +86,7 @@ namespace zip_test
         private ArgContainer ac;
         public string path_new;
         public Boolean searching = false;
-        public string log;
+        public string login;
         public string inet;
         public string pw;
         public int index = 0;
@@ -117,7 +117,7 @@ namespace zip_test
         public Boolean app_open_file = false;
         public Boolean show_tool = true;
         public Boolean krypt = false;
-        public Boolean k1 = false;
+        public Boolean encrypted = false;
         public Boolean c_update = false;
         public Boolean f_run = true;
         public int num_users = 0;
@@ -132,7 +132,7 @@ namespace zip_test
         public double zaehler = 0;
         public int num_lastnew = 20;
         public string path_xml = AppDomain.CurrentDomain.BaseDirectory + @"belmevio\HD-Movies.xml";
-        public string path_xml2 = AppDomain.CurrentDomain.BaseDirectory + @"belmevio\Last_new.xml";
+        public string path_last_new = AppDomain.CurrentDomain.BaseDirectory + @"belmevio\Last_new.xml";
         ToolStripStatusLabel toolStrip_phalter;
         public string exclude = "";
         public string start_args = "";
@@ -147,8 +147,8 @@ namespace zip_test
         public string rate_curr = "";
         public string length_curr = "";
         public string str_leng = "";
-        public Bitmap b;
-        public Bitmap b1;
+        public Bitmap cover;
+        public Bitmap dropped;
         public Color clr = Color.LightBlue;
         public Color clr_zwei = Color.AliceBlue;
         public string[] cols = new String[10];
@@ -168,7 +168,7 @@ namespace zip_test
         public ArrayList current_old = new ArrayList();
         public ArrayList last_new = new ArrayList();
         public ArrayList last_new_old = new ArrayList();
-        public ArrayList l2 = new ArrayList();
+        public ArrayList before_update = new ArrayList();
         public int[] disp_index = new int[12];
         private ToolStripSeparator toolStripSeparator10;
         private ToolStripSeparator toolStripSeparator11;
@@ -184,7 +184,7 @@ namespace zip_test
         public ToolStripStatusLabel status_update;
         private ToolStripStatusLabel toolStripStatusLabel7;
         private ToolStripStatusLabel stat_vers;
-        private int[] value = new int[3];
+        private int[] changed = new int[3];
 
         public List<string> FileArray_hdd = new List<string>();
         public List<string> FileArray_ftp = new List<string>();
@@ -222,7 +222,7 @@ namespace zip_test
                 System.Runtime.Remoting.RemotingServices.Marshal(ac, "ArgContainer");
                 ac.OnAddArgs += new ArgContainer.AddArgs(InvokeAddFilesOrFolders);
 
-                l2                = null;
+                before_update     = null;
                 _search[0]        = "";
                 _search[1]        = "";
                 _search[2]        = "";
@@ -629,7 +629,7 @@ namespace zip_test
                     listView1.Items[i].UseItemStyleForSubItems = false;
                     for (int j = 0; j <= 2; j++)
                     {
-                        if(value[j] == 1)
+                        if(changed[j] == 1)
                         {
                             listView1.Items[i].SubItems[j].ForeColor = Color.Red;
                         }
@@ -637,9 +637,9 @@ namespace zip_test
                     }
                 }
 
-                if(l2 != null)
+                if(before_update != null)
                 {
-                    if (!l2.Contains(current[i * 8 + 7].ToString()))
+                    if (!before_update.Contains(current[i * 8 + 7].ToString()))
                     {
                         if (up_list && mark_new)
                         {
@@ -1642,18 +1642,18 @@ namespace zip_test
                   {
                       pictureBox2.Image.Dispose();
                   }
-                  b1 = new Bitmap(nextImage);
-                  pictureBox2.Image = b1;
+                  dropped = new Bitmap(nextImage);
+                  pictureBox2.Image = dropped;
                   if (pictureBox2.Image.Height > pictureBox2.Image.Width)
                   {
 
-                      res = res_y * 1000 / b1.Height;
+                      res = res_y * 1000 / dropped.Height;
                   }
                   else
                   {
-                      res = res_x * 1000 / b1.Width;
+                      res = res_x * 1000 / dropped.Width;
                   }
-                  Resize(b1, res);
+                  Resize(dropped, res);
               }
 
               if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img"))
@@ -1676,9 +1676,9 @@ namespace zip_test
 
                   System.Drawing.Imaging.EncoderParameter myEncoderParameter = new System.Drawing.Imaging.EncoderParameter(myEncoder, Convert.ToInt64(compression));
                   myEncoderParameters.Param[0] = myEncoderParameter;
-                  using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\" + listView1.SelectedItems[0].SubItems[7].Text + ".jpg", FileMode.Create)) b.Save(fs, myImageCodecInfo, myEncoderParameters);
+                  using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img\" + listView1.SelectedItems[0].SubItems[7].Text + ".jpg", FileMode.Create)) cover.Save(fs, myImageCodecInfo, myEncoderParameters);
 
-                  pictureBox2.Image = b;
+                  pictureBox2.Image = cover;
               }
               catch
               {
@@ -1706,8 +1706,8 @@ namespace zip_test
             int originalH = img.Height;
             int resizedW  = originalW * percentage / 1000;
             int resizedH  = originalH * percentage / 1000;
-            b = new Bitmap(resizedW, resizedH);
-            Graphics g = Graphics.FromImage(b);
+            cover = new Bitmap(resizedW, resizedH);
+            Graphics g = Graphics.FromImage(cover);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             g.DrawImage(img, 0, 0, resizedW, resizedH);
             g.Dispose();
@@ -1827,9 +1827,9 @@ namespace zip_test
             }
             if (e.Control && e.KeyCode == Keys.R)
             {
-                l2 = new System.Collections.ArrayList();
-                l2.Clear();
-                l2.AddRange(current);
+                before_update = new System.Collections.ArrayList();
+                before_update.Clear();
+                before_update.AddRange(current);
 
                 ind_old = index;
 
@@ -1853,7 +1853,7 @@ namespace zip_test
                 {
                 }
                 up_list = false;
-                l2 = null;
+                before_update = null;
 
             }
         }
@@ -2195,9 +2195,9 @@ namespace zip_test
 
         private void toolStrip_Update_Click(object sender, EventArgs e)
         {
-            l2 = new System.Collections.ArrayList();
-            l2.Clear();
-            l2.AddRange(current);
+            before_update = new System.Collections.ArrayList();
+            before_update.Clear();
+            before_update.AddRange(current);
             ind_old = index;
 
             up_list = true;
@@ -2220,7 +2220,7 @@ namespace zip_test
             {
             }
             up_list = false;
-            l2 = null;
+            before_update = null;
 
         }
         
@@ -2486,11 +2486,11 @@ namespace zip_test
             {
                 if (current[index_curre - 7 + i].ToString() != current_old[index_curre_old - 7 + i].ToString())
                 {
-                    value[i] = 1;
+                    changed[i] = 1;
                 }
                 else
                 {
-                    value[i] = 0;
+                    changed[i] = 0;
                 }
             }
         }
@@ -2529,10 +2529,10 @@ namespace zip_test
             sel_user = combo_user.Text;
 
             path_xml     = AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\TV-Serien.xml";
-            path_xml2     = AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Last_new.xml";
+            path_last_new = AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Last_new.xml";
             inet         = users[a_u, 1];
             
-            log          = users[a_u, 5];
+            login        = users[a_u, 5];
 
             listView1.Items.Clear();
             try
@@ -2614,7 +2614,7 @@ namespace zip_test
 
         public void EncryptFile(String inputFile, String outputFile)
         {
-            k1 = false;
+            encrypted = false;
 
             System.IO.FileStream fsCrypt          = null;
             System.IO.FileStream fsIn             = null;
@@ -2645,7 +2645,7 @@ namespace zip_test
                 fsIn.Close();
                 cs.Close();
                 fsCrypt.Close();
-                k1 = true;
+                encrypted = true;
 
 
 
@@ -2959,11 +2959,11 @@ namespace zip_test
 
             System.Xml.XmlTextReader reader = null;
 
-            reader = new System.Xml.XmlTextReader(path_xml2);
+            reader = new System.Xml.XmlTextReader(path_last_new);
             reader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
 
             int t = 0;
-            if(System.IO.File.Exists(path_xml2))
+            if(System.IO.File.Exists(path_last_new))
             {
             while (reader.Read())
             {
@@ -2985,9 +2985,9 @@ namespace zip_test
 
         public void XML_write_last()
         {
-            if (!Directory.Exists(Path.GetDirectoryName(path_xml2)))
+            if (!Directory.Exists(Path.GetDirectoryName(path_last_new)))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path_xml2));
+                Directory.CreateDirectory(Path.GetDirectoryName(path_last_new));
             }
             int kk = 1;
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
@@ -3016,7 +3016,7 @@ namespace zip_test
 
                 }
             }
-            doc.Save(path_xml2);
+            doc.Save(path_last_new);
         }
         
         public void XML_options_write()

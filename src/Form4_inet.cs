@@ -56,7 +56,7 @@ namespace zip_test {
                 File.Copy(tmp, Form1.path_xml, true);
                 
                 // With c_update set, read() marks changed fields red; new series get the
-                // new-series colour because Form1 has put the old records into l2.
+                // new-series colour because Form1 has put the old records into before_update.
                 Form1.c_update = true;
                 Form1.listView1.Items.Clear();
                 Form1.read();

@@ -19,7 +19,7 @@ namespace zip_test {
         
         private void Form5_ftp_Load(object sender, EventArgs e) {
             ftp1.Text  = Form1.users[Form1.a_u, 4];
-            login.Text = Form1.log;
+            login.Text = Form1.login;
             pw1.Text   = Form1.pw;
         }
         
@@ -33,7 +33,7 @@ namespace zip_test {
             int    num    = 0;
             
             WebClient client   = new WebClient();
-            client.Credentials = new NetworkCredential(Form1.log, Form1.pw);
+            client.Credentials = new NetworkCredential(Form1.login, Form1.pw);
             
             upload.Enabled = false;
             status.Text    = "Upload läuft ...";
@@ -74,7 +74,7 @@ namespace zip_test {
                         
                         Form1.EncryptFile(img + Form1.FileArray_hdd[i], cry);
                         
-                        if (Form1.k1) {
+                        if (Form1.encrypted) {
                             client.UploadFile(root + "Img/" + Path.GetFileNameWithoutExtension(Form1.FileArray_hdd[i]) + ".cry", cry);
                             num++;
                         } else {

@@ -261,8 +261,8 @@ namespace zip_test {
 
         index = 0;
 
-        // Any failure here is ignored, including b1 being null or already disposed.
-        try {Form1.b1.Dispose(); } catch { }
+        // Any failure here is ignored, including Form1.dropped being null or already disposed.
+        try {Form1.dropped.Dispose(); } catch { }
 
         // Rename user directory if name changed
         string baseDir = Thread.GetDomain().BaseDirectory;
