@@ -67,7 +67,7 @@ namespace zip_test
         private ToolStripMenuItem toolStrip2_Add;
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripMenuItem toolStrip2_scan;
-        private CheckBox cb_prexix;
+        private CheckBox cb_prefix;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private ToolTip toolTip1;
         private ToolStripStatusLabel toolStripStatusLabel3;
@@ -594,7 +594,7 @@ namespace zip_test
             for(int i = 0; i < index; i++)
             { 
                 String name      = current[i * 8].ToString();
-                if(cb_prexix.Checked && name.Length > 4)
+                if(cb_prefix.Checked && name.Length > 4)
                 {
                     if(name.Substring(0,4).ToLower() == "the " || name.Substring(0,4).ToLower() == "der " || name.Substring(0,4).ToLower() == "die " || name.Substring(0,4).ToLower() == "das ")
                     {
@@ -698,7 +698,7 @@ namespace zip_test
             current.Add(id);
 
             String shown = name;
-            if (cb_prexix.Checked && shown.Length > 4)
+            if (cb_prefix.Checked && shown.Length > 4)
             {
                 if (shown.Substring(0, 4).ToLower() == "the " || shown.Substring(0, 4).ToLower() == "der " || shown.Substring(0, 4).ToLower() == "die " || shown.Substring(0, 4).ToLower() == "das ")
                 {
@@ -740,7 +740,7 @@ namespace zip_test
             current.Add(id);
 
             String shown = name;
-            if (cb_prexix.Checked && shown.Length > 4)
+            if (cb_prefix.Checked && shown.Length > 4)
             {
                 if (shown.Substring(0, 4).ToLower() == "the " || shown.Substring(0, 4).ToLower() == "der " || shown.Substring(0, 4).ToLower() == "die " || shown.Substring(0, 4).ToLower() == "das ")
                 {
@@ -813,7 +813,7 @@ namespace zip_test
             this.label2 = new System.Windows.Forms.Label();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            this.cb_prexix = new System.Windows.Forms.CheckBox();
+            this.cb_prefix = new System.Windows.Forms.CheckBox();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.timer2 = new System.Windows.Forms.Timer(this.components);
@@ -1004,18 +1004,18 @@ namespace zip_test
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripSeparator5.Size = new System.Drawing.Size(129, 6);
             // 
-            // cb_prexix
+            // cb_prefix
             // 
-            this.cb_prexix.AutoSize = true;
-            this.cb_prexix.BackColor = System.Drawing.Color.White;
-            this.cb_prexix.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.cb_prexix.Location = new System.Drawing.Point(18, 70);
-            this.cb_prexix.Name = "cb_prexix";
-            this.cb_prexix.Size = new System.Drawing.Size(103, 17);
-            this.cb_prexix.TabIndex = 66;
-            this.cb_prexix.Text = "Hide Prefix in list";
-            this.cb_prexix.UseVisualStyleBackColor = false;
-            this.cb_prexix.CheckedChanged += new System.EventHandler(this.cb_prexix_CheckedChanged);
+            this.cb_prefix.AutoSize = true;
+            this.cb_prefix.BackColor = System.Drawing.Color.White;
+            this.cb_prefix.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cb_prefix.Location = new System.Drawing.Point(18, 70);
+            this.cb_prefix.Name = "cb_prefix";
+            this.cb_prefix.Size = new System.Drawing.Size(103, 17);
+            this.cb_prefix.TabIndex = 66;
+            this.cb_prefix.Text = "Hide Prefix in list";
+            this.cb_prefix.UseVisualStyleBackColor = false;
+            this.cb_prefix.CheckedChanged += new System.EventHandler(this.cb_prefix_CheckedChanged);
             // 
             // combo_user
             // 
@@ -1067,7 +1067,7 @@ namespace zip_test
             this.panel2.Controls.Add(this.label2);
             this.panel2.Controls.Add(this.btn_search);
             this.panel2.Controls.Add(this.label1);
-            this.panel2.Controls.Add(this.cb_prexix);
+            this.panel2.Controls.Add(this.cb_prefix);
             this.panel2.Controls.Add(this.pictureBox1);
             this.panel2.Controls.Add(this.tb_search);
             this.panel2.Location = new System.Drawing.Point(622, 185);
@@ -1761,7 +1761,7 @@ namespace zip_test
                 btn_search.Visible = false;
                 searching          = false;
                 listView1.Focus();
-                cb_prexix.Enabled  = true;
+                cb_prefix.Enabled  = true;
                 
             }
 
@@ -2134,7 +2134,7 @@ namespace zip_test
             index_search = -1;
             searching = true;
             btn_search.Visible = true;
-            cb_prexix.Enabled  = false;
+            cb_prefix.Enabled  = false;
 
             listView1.Items.Clear();
             search2(tb_search.Text);
@@ -2148,7 +2148,7 @@ namespace zip_test
             {
                 searching = false;
                 btn_search.Visible = false;
-                cb_prexix.Enabled  = true;
+                cb_prefix.Enabled  = true;
                 if (listView1.Items.Count >= 1)
                 {
                     listView1.Items[0].Selected = true;
@@ -2405,7 +2405,7 @@ namespace zip_test
             toolStripSplitButton2.DropDown.Show(new Point(Location.X + this.Width - 305, Location.Y + this.Height));
         }
 
-        private void cb_prexix_CheckedChanged(object sender, EventArgs e)
+        private void cb_prefix_CheckedChanged(object sender, EventArgs e)
         {
             if(!first_run)
             {
@@ -2559,7 +2559,7 @@ namespace zip_test
             btn_search.Visible = false;
             searching          = false;
             listView1.Focus();
-            cb_prexix.Enabled  = true;
+            cb_prefix.Enabled  = true;
             if (listView1.Items.Count >= 1)
             {
                 listView1.Items[0].Selected = true;
@@ -2590,7 +2590,7 @@ namespace zip_test
         private void add2(int tt)
         {
                String name = current[tt].ToString();
-               if (cb_prexix.Checked && name.Length > 4 && (name.Substring(0, 4).ToLower() == "the " || name.Substring(0, 4).ToLower() == "der " || name.Substring(0, 4).ToLower() == "die " || name.Substring(0, 4).ToLower() == "das "))
+               if (cb_prefix.Checked && name.Length > 4 && (name.Substring(0, 4).ToLower() == "the " || name.Substring(0, 4).ToLower() == "der " || name.Substring(0, 4).ToLower() == "die " || name.Substring(0, 4).ToLower() == "das "))
                {
                    name = name.Substring(4, name.Length - 4);
                }
@@ -3096,7 +3096,7 @@ namespace zip_test
             nodenr           = doc.CreateElement("Sonst");
             node.AppendChild(nodenr);
             att              = doc.CreateAttribute("Show_Prefix");
-            att.InnerText    = cb_prexix.Checked.ToString();
+            att.InnerText    = cb_prefix.Checked.ToString();
             nodenr.Attributes.Append(att);
 
             nodenr           = doc.CreateElement("Sonst");
@@ -3364,11 +3364,11 @@ namespace zip_test
                                 {
                                     if (xy_val.ToLower() == "true")
                                     {
-                                        cb_prexix.Checked = true;
+                                        cb_prefix.Checked = true;
                                     }
                                     else
                                     {
-                                        cb_prexix.Checked = false;
+                                        cb_prefix.Checked = false;
                                     }
                                 }
 

@@ -65,7 +65,7 @@ namespace zip_test.Tests
             Form1 f = Ui.Start();
             try
             {
-                Ui.Field<CheckBox>(f, "cb_prexix").Checked = true;   // "Hide Prefix": the list shows "Wire"
+                Ui.Field<CheckBox>(f, "cb_prefix").Checked = true;   // "Hide Prefix": the list shows "Wire"
                 Ui.Pump(100);
                 f.listView1.Items[2].Selected = true;
                 string shown = null;

@@ -154,7 +154,7 @@ namespace zip_test.Tests
             Form1 f = Ui.Start();
             try
             {
-                Ui.Field<CheckBox>(f, "cb_prexix").Checked = true;
+                Ui.Field<CheckBox>(f, "cb_prefix").Checked = true;
                 Assert.Equal(new[] { "Dr. House", "Lost", "Wire" }, f.listView1.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Ui.Field<TextBox>(f, "tb_search").Text = "e";
                 Ui.Call(f, "f_keydown", f, new KeyEventArgs(Keys.Escape));
