@@ -335,14 +335,14 @@ namespace zip_test
 
                 timer_main = new Timer();
                 timer_main.Interval = 5000;
-                timer_main.Tick += new EventHandler(t1_Tick);
+                timer_main.Tick += new EventHandler(timer_main_Tick);
                 timer_main.Start();
 
                 f_run = false;
                 stat_count.Text = index.ToString() + " Serien in der Datenbank";
 		    }
 
-        private void t1_Tick(object sender, EventArgs e)
+        private void timer_main_Tick(object sender, EventArgs e)
         {
             System.Threading.Thread update = new System.Threading.Thread(new System.Threading.ThreadStart(auto_update_check));
             update.IsBackground = true;
@@ -1653,7 +1653,7 @@ namespace zip_test
                   {
                       res = res_x * 1000 / dropped.Width;
                   }
-                  Resize(dropped, res);
+                  ResizeImage(dropped, res);
               }
 
               if (!Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Data\Users\" + sel_user + @"\Img"))
@@ -1700,12 +1700,12 @@ namespace zip_test
             return null;
         }
 
-        public void Resize(Image img, int percentage)
+        public void ResizeImage(Image img, int permille)
         {
             int originalW = img.Width;
             int originalH = img.Height;
-            int resizedW  = originalW * percentage / 1000;
-            int resizedH  = originalH * percentage / 1000;
+            int resizedW  = originalW * permille / 1000;
+            int resizedH  = originalH * permille / 1000;
             cover = new Bitmap(resizedW, resizedH);
             Graphics g = Graphics.FromImage(cover);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -1783,12 +1783,12 @@ namespace zip_test
                     f6.Location = new System.Drawing.Point(Location.X + 10, Location.Y + 10);
 
                     f6.ShowDialog();
-                    int kk = listView1.TopItem.Index;
+                    int top = listView1.TopItem.Index;
                     sort_start();
-                    listView1.TopItem = listView1.Items[kk];
-                    if (kk != listView1.TopItem.Index)
+                    listView1.TopItem = listView1.Items[top];
+                    if (top != listView1.TopItem.Index)
                     {
-                        listView1.TopItem = listView1.Items[kk];
+                        listView1.TopItem = listView1.Items[top];
                     }
                     listView1.Focus();
                     XML_write();
@@ -1873,12 +1873,12 @@ namespace zip_test
                 f6.Location        = new System.Drawing.Point(Location.X + 10, Location.Y + 10);
                 
                 f6.ShowDialog();
-                int kkk = listView1.TopItem.Index;
+                int top = listView1.TopItem.Index;
                 sort_start();
-                listView1.TopItem = listView1.Items[kkk];
-                if (kkk != listView1.TopItem.Index)
+                listView1.TopItem = listView1.Items[top];
+                if (top != listView1.TopItem.Index)
                 {
-                    listView1.TopItem = listView1.Items[kkk];
+                    listView1.TopItem = listView1.Items[top];
                 }
 
                 listView1.Focus();
@@ -1915,7 +1915,7 @@ namespace zip_test
 
                 s = current.IndexOf(listView1.SelectedItems[0].SubItems[7].Text);
                 current.RemoveRange(s - 7, 8);
-                int yy = listView1.SelectedIndices[0];
+                int pos = listView1.SelectedIndices[0];
                 listView1.SelectedItems[0].Remove();
                 index = current.Count / 8;
                 stat_count.Text = index.ToString() + " Serien in der Datenbank";
@@ -1929,8 +1929,8 @@ namespace zip_test
                 try
                 {
                     listView1.SelectedIndices.Clear();
-                    listView1.SelectedIndices.Add(yy);
-                    listView1.Items[yy].EnsureVisible();
+                    listView1.SelectedIndices.Add(pos);
+                    listView1.Items[pos].EnsureVisible();
 
                 }
                 catch
@@ -1938,8 +1938,8 @@ namespace zip_test
                     try
                     {
                         listView1.SelectedIndices.Clear();
-                        listView1.SelectedIndices.Add(yy - 1);
-                        listView1.Items[yy - 1].EnsureVisible();
+                        listView1.SelectedIndices.Add(pos - 1);
+                        listView1.Items[pos - 1].EnsureVisible();
 
                     }
                     catch
@@ -2255,12 +2255,12 @@ namespace zip_test
             f6.Location        = new System.Drawing.Point(Location.X + 10, Location.Y + 10);
 
             f6.ShowDialog();
-            int kkk = listView1.TopItem.Index;
+            int top = listView1.TopItem.Index;
             sort_start();
-            listView1.TopItem = listView1.Items[kkk];
-            if (kkk != listView1.TopItem.Index)
+            listView1.TopItem = listView1.Items[top];
+            if (top != listView1.TopItem.Index)
             {
-                listView1.TopItem = listView1.Items[kkk];
+                listView1.TopItem = listView1.Items[top];
             }
 
             listView1.Focus();
@@ -2382,12 +2382,12 @@ namespace zip_test
 
                     index = current.Count / 8;
                     stat_count.Text = index.ToString() + " Serien in der Datenbank";
-                    int kkk = listView1.TopItem.Index;
+                    int top = listView1.TopItem.Index;
                     sort_start();
-                    listView1.TopItem = listView1.Items[kkk];
-                    if (kkk != listView1.TopItem.Index)
+                    listView1.TopItem = listView1.Items[top];
+                    if (top != listView1.TopItem.Index)
                     {
-                        listView1.TopItem = listView1.Items[kkk];
+                        listView1.TopItem = listView1.Items[top];
                     }
 
                     listView1.Focus();
@@ -2566,12 +2566,12 @@ namespace zip_test
             }
         }
 
-        private void search2(String sss)
+        private void search2(String text)
         {
             for (int tt = 0; tt < current.Count / 8; tt++)
             {
                 string name = current[tt * 8].ToString();    
-                if (name.ToLower().IndexOf(sss.ToLower()) != -1)
+                if (name.ToLower().IndexOf(text.ToLower()) != -1)
                 {
                     add2(tt * 8);
                 }
@@ -2587,9 +2587,9 @@ namespace zip_test
             }
         }
 
-        private void add2(int tt)
+        private void add2(int start)
         {
-               String name = current[tt].ToString();
+               String name = current[start].ToString();
                if (cb_prefix.Checked && name.Length > 4 && (name.Substring(0, 4).ToLower() == "the " || name.Substring(0, 4).ToLower() == "der " || name.Substring(0, 4).ToLower() == "die " || name.Substring(0, 4).ToLower() == "das "))
                {
                    name = name.Substring(4, name.Length - 4);
@@ -2599,13 +2599,13 @@ namespace zip_test
                     new string[]
                     {
                         name, 
-                        current[tt + 1].ToString(), 
-                        current[tt + 2].ToString(),
-                        current[tt + 4].ToString(),
-                        current[tt + 5].ToString(),
-                        current[tt + 6].ToString(),
-                        current[tt + 3].ToString(),
-                        current[tt + 7].ToString()
+                        current[start + 1].ToString(), 
+                        current[start + 2].ToString(),
+                        current[start + 4].ToString(),
+                        current[start + 5].ToString(),
+                        current[start + 6].ToString(),
+                        current[start + 3].ToString(),
+                        current[start + 7].ToString()
                     }
                     , 0);
 
@@ -3304,16 +3304,16 @@ namespace zip_test
 
                                 if (textReader.Name.Length >= 7 && textReader.Name.Substring(0,7) == "Column_")
                                 {
-                                    String[] colum_names = new string[10];
+                                    String[] col_values = new string[10];
                                     for (int i = 0; i < textReader.AttributeCount; i++)
                                     {
                                         textReader.MoveToAttribute(i);
-                                        colum_names[i] = textReader.Value;
+                                        col_values[i] = textReader.Value;
                                     }
                                     if (save_pos)
                                     {
-                                    listView1.Columns.Add(new ColHeader(colum_names[0], Convert.ToInt32(colum_names[1]), HorizontalAlignment.Left, true));
-                                    disp_index[o]     = Convert.ToInt32(colum_names[2]);
+                                    listView1.Columns.Add(new ColHeader(col_values[0], Convert.ToInt32(col_values[1]), HorizontalAlignment.Left, true));
+                                    disp_index[o]     = Convert.ToInt32(col_values[2]);
                                     }
                                     o++;
                                 }
