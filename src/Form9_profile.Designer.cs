@@ -286,7 +286,7 @@ namespace zip_test
 			this.ShowInTaskbar = false;
 			this.Text = "Form12_profile";
 			this.Load += new System.EventHandler(this.Form9_profile_Load);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form12_profile_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form9_profile_FormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

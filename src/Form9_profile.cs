@@ -12,7 +12,7 @@ namespace zip_test {
 
         private string [,] name = new string[4,10];
         private Form1 Form1;
-        private int index;
+        private int new_profile;
        
     
         
@@ -39,7 +39,7 @@ namespace zip_test {
         
       
 // ######################### CLOSE  PROFILE #########################
-        void Form12_profile_FormClosing(object sender, FormClosingEventArgs e) {
+        void Form9_profile_FormClosing(object sender, FormClosingEventArgs e) {
             
             // Exactly one row must carry "Ja", otherwise closing is cancelled.
             if (Form1.num_users >= 0) {
@@ -121,9 +121,9 @@ namespace zip_test {
             ftp1.Text  = "";
             login.Text = "";
             
-            // index == 1 marks "creating a new profile". The TextChanged handlers enable Add only
+            // new_profile is 1 while a new profile is entered. The TextChanged handlers enable Add only
             // while it is set, and cb1_CheckedChanged leaves the rows alone.
-            index = 1;
+            new_profile = 1;
             cb1.Checked = false;
         }
         
@@ -152,7 +152,7 @@ namespace zip_test {
 
 
         private void cb1_CheckedChanged(object sender, EventArgs e) {
-            if (Form1.num_users >= 0 && index != 1) {
+            if (Form1.num_users >= 0 && new_profile != 1) {
                 if (cb1.Checked) {
                     // This also runs when SelectedIndexChanged or neu_Click set cb1 from code. The
                     // editor keeps a profile selected while the table holds any.
@@ -190,7 +190,7 @@ namespace zip_test {
             Form1.combo_user.Items.Add(Form1.users[i,0]);
             Form1.num_users = Form1.num_users + 1;
             
-            index = 0;
+            new_profile = 0;
             add.Enabled = false;
             listBox_profile.SelectedIndex = i;
         }
@@ -200,7 +200,7 @@ namespace zip_test {
         private void name1_TextChanged(object sender, EventArgs e) {
             // Name, XML address and image folder each need at least 2 characters. The FTP root and
             // login are optional.
-            if (name1.Text.Length > 1 && web1.Text.Length > 1 && img1.Text.Length > 1 && index == 1) {
+            if (name1.Text.Length > 1 && web1.Text.Length > 1 && img1.Text.Length > 1 && new_profile == 1) {
                 add.Enabled = true;
             } else {
                 add.Enabled = false;
@@ -208,7 +208,7 @@ namespace zip_test {
         }
         
         private void web1_TextChanged(object sender, EventArgs e) {
-            if (name1.Text.Length > 1 && web1.Text.Length > 1 && img1.Text.Length > 1 && index == 1) {
+            if (name1.Text.Length > 1 && web1.Text.Length > 1 && img1.Text.Length > 1 && new_profile == 1) {
                 add.Enabled = true;
             } else {
                 add.Enabled = false;
@@ -216,7 +216,7 @@ namespace zip_test {
         }
         
         private void img1_TextChanged(object sender, EventArgs e) {
-            if (name1.Text.Length > 1 && web1.Text.Length > 1 && img1.Text.Length > 1 && index == 1) {
+            if (name1.Text.Length > 1 && web1.Text.Length > 1 && img1.Text.Length > 1 && new_profile == 1) {
                 add.Enabled = true;
             } else {
                 add.Enabled = false;
@@ -259,7 +259,7 @@ namespace zip_test {
         listBox_profile.Items.Insert(Index, Form1.users[Index, 0]);
         listBox_profile.SelectedIndex = Index;
 
-        index = 0;
+        new_profile = 0;
 
         // Any failure here is ignored, including Form1.dropped being null or already disposed.
         try {Form1.dropped.Dispose(); } catch { }
