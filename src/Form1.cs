@@ -89,7 +89,7 @@ namespace zip_test
         public string login;
         public string inet;
         public string pw;
-        public int index = 0;
+        public int num_series = 0;
         public int sel_ind;
         public int up_count = 0;
         public int vers_prog;
@@ -317,7 +317,7 @@ namespace zip_test
                     user_changed();
                 }
                 
-                index = listView1.Items.Count;
+                num_series = listView1.Items.Count;
                 first_run = false;
                 if (show_tool)
                 {
@@ -339,7 +339,7 @@ namespace zip_test
                 timer_main.Start();
 
                 f_run = false;
-                stat_count.Text = index.ToString() + " Serien in der Datenbank";
+                stat_count.Text = num_series.ToString() + " Serien in der Datenbank";
 		    }
 
         private void timer_main_Tick(object sender, EventArgs e)
@@ -591,7 +591,7 @@ namespace zip_test
             XML_read();
             XML_read_last();
             db_size = 0;
-            for(int i = 0; i < index; i++)
+            for(int i = 0; i < num_series; i++)
             { 
                 String name      = current[i * 8].ToString();
                 if(cb_prefix.Checked && name.Length > 4)
@@ -672,7 +672,7 @@ namespace zip_test
             catch
             {
             }
-            stat_count.Text = index.ToString() + " Serien in der Datenbank";
+            stat_count.Text = num_series.ToString() + " Serien in der Datenbank";
         }
 
         private void listView1_DoubleClick(object sender, EventArgs e)
@@ -1831,7 +1831,7 @@ namespace zip_test
                 before_update.Clear();
                 before_update.AddRange(current);
 
-                ind_old = index;
+                ind_old = num_series;
 
                 up_list = true;
                 Form4_inet fo4 = new Form4_inet(this);
@@ -1917,8 +1917,8 @@ namespace zip_test
                 current.RemoveRange(s - 7, 8);
                 int pos = listView1.SelectedIndices[0];
                 listView1.SelectedItems[0].Remove();
-                index = current.Count / 8;
-                stat_count.Text = index.ToString() + " Serien in der Datenbank";
+                num_series = current.Count / 8;
+                stat_count.Text = num_series.ToString() + " Serien in der Datenbank";
                 try
                 {
                     XML_write();
@@ -2198,7 +2198,7 @@ namespace zip_test
             before_update = new System.Collections.ArrayList();
             before_update.Clear();
             before_update.AddRange(current);
-            ind_old = index;
+            ind_old = num_series;
 
             up_list = true;
             Form4_inet f4 = new Form4_inet(this);
@@ -2380,8 +2380,8 @@ namespace zip_test
                         }
                     }
 
-                    index = current.Count / 8;
-                    stat_count.Text = index.ToString() + " Serien in der Datenbank";
+                    num_series = current.Count / 8;
+                    stat_count.Text = num_series.ToString() + " Serien in der Datenbank";
                     int top = listView1.TopItem.Index;
                     sort_start();
                     listView1.TopItem = listView1.Items[top];
@@ -2476,8 +2476,8 @@ namespace zip_test
             sort_start();
 
             listView1.Refresh();
-            index = current.Count / 8;
-            stat_count.Text = index.ToString() + " Serien in der Datenbank";
+            num_series = current.Count / 8;
+            stat_count.Text = num_series.ToString() + " Serien in der Datenbank";
         }
 
         public void compare(int index_curre,int index_curre_old)
@@ -2738,7 +2738,7 @@ namespace zip_test
             node           = doc.CreateElement("List");
             root.AppendChild(node);
             att            = doc.CreateAttribute("Count");
-            att.InnerText  = Convert.ToString(index);
+            att.InnerText  = Convert.ToString(num_series);
             node.Attributes.Append(att);
 
             while (loop == true)
@@ -2785,7 +2785,7 @@ namespace zip_test
 
         public void XML_read()
         {
-            index = 0;
+            num_series = 0;
             current.Clear();
 
             System.Xml.XmlTextReader reader = null;
@@ -2837,7 +2837,7 @@ namespace zip_test
                 }
             }
             reader.Close();
-            index = current.Count / 8;
+            num_series = current.Count / 8;
         }
 
         public void XML_read_compare()
@@ -2907,7 +2907,7 @@ namespace zip_test
             System.Xml.XmlNode nodenr;
             System.Xml.XmlAttribute att;
             att = doc.CreateAttribute("Count");
-            att.InnerText = Convert.ToString(index);
+            att.InnerText = Convert.ToString(num_series);
             node.Attributes.Append(att);
 
             while (jj < FileArray_hdd.Count)

@@ -31,8 +31,8 @@ namespace zip_test {
         // A new series gets a new ID and the list file is written at once; Form6_Edit saves an edit instead.
         protected virtual void Save(string name, string epi_dt, string epi_en, string web, string komplete, string abgesch, string comments) {
             Form1.Add(name, epi_dt, epi_en, web, komplete, abgesch, comments, Guid.NewGuid().ToString());
-            // index is written as the list's Count.
-            Form1.index = Form1.current.Count / 8;
+            // num_series is written as the list's Count.
+            Form1.num_series = Form1.current.Count / 8;
             Form1.XML_write();
         }
         

@@ -62,7 +62,7 @@ namespace zip_test {
                 Form1.read();
                 Form1.c_update = false;
                 
-                label_status.Text = Form1.index.ToString() + " Serien in der Liste";
+                label_status.Text = Form1.num_series.ToString() + " Serien in der Liste";
             } finally {
                 File.Delete(tmp);
             }
